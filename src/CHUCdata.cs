@@ -1,0 +1,7 @@
+namespace WebIO_TM
+{
+    internal class CHUCdata
+    {
+        public string sH;  // uppercase as sent form Webio
+    }
+}
