@@ -356,6 +356,12 @@ namespace WebIO_TM
             this.dataGridView1.Size = new System.Drawing.Size(560, 400);
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ColSNo, this.ColumnSID, this.ColumnSName });
             this.dataGridView1.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_RowEnter);
+            // PopulateSensorConfList adds the alert Low and High too: Windows drops values past the last
+            // column, Mono's DataGridView throws, so two hidden columns take them.
+            this.dataGridView1.Columns.Add("ColSLow", "Low");
+            this.dataGridView1.Columns.Add("ColSHigh", "High");
+            this.dataGridView1.Columns["ColSLow"].Visible = false;
+            this.dataGridView1.Columns["ColSHigh"].Visible = false;
             // 
             // cmdRecordUp
             // 
@@ -420,16 +426,16 @@ namespace WebIO_TM
             // 
             this.dataGridViewNotify.Location = new System.Drawing.Point(6, 6);
             this.dataGridViewNotify.Name = "dataGridViewNotify";
-            this.dataGridViewNotify.Size = new System.Drawing.Size(460, 330);
+            this.dataGridViewNotify.Size = new System.Drawing.Size(560, 330);
             this.dataGridViewNotify.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewTextBoxColumn4, this.dataGridViewTextBoxColumn5, this.dataGridViewTextBoxColumn8, this.dataGridViewTextBoxColumn9, this.dataGridViewTextBoxColumn10 });
             this.dataGridViewNotify.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewNotify_CellEnter);
             // 
             // groupBoxNotify
             // 
             this.groupBoxNotify.Controls.AddRange(new System.Windows.Forms.Control[] { this.checkBoxNotifySensorEnable, this.checkBoxNotifyStateChange, this.checkBoxNotifyCount2 });
-            this.groupBoxNotify.Location = new System.Drawing.Point(480, 6);
+            this.groupBoxNotify.Location = new System.Drawing.Point(576, 6);
             this.groupBoxNotify.Name = "groupBoxNotify";
-            this.groupBoxNotify.Size = new System.Drawing.Size(240, 100);
+            this.groupBoxNotify.Size = new System.Drawing.Size(150, 100);
             this.groupBoxNotify.Text = "Sensor";
             // 
             // checkBoxNotifySensorEnable
@@ -458,7 +464,7 @@ namespace WebIO_TM
             // 
             // checkNotifyOn
             // 
-            this.checkNotifyOn.Location = new System.Drawing.Point(480, 116);
+            this.checkNotifyOn.Location = new System.Drawing.Point(576, 116);
             this.checkNotifyOn.Name = "checkNotifyOn";
             this.checkNotifyOn.Text = "Notification on";
             this.checkNotifyOn.AutoSize = true;
@@ -494,9 +500,9 @@ namespace WebIO_TM
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(480, 146);
+            this.textBox2.Location = new System.Drawing.Point(576, 146);
             this.textBox2.Name = "textBox2";
-            this.textBox2.Size = new System.Drawing.Size(240, 20);
+            this.textBox2.Size = new System.Drawing.Size(150, 20);
             // 
             // dataGridView2
             // 
