@@ -141,6 +141,8 @@ namespace WebIO_TM
 
             i = 0;
             iTemp = -1;
+            // Slots past the loaded entries must not keep an earlier load's commands.
+            Array.Clear(m_oaAuto, 0, m_oaAuto.Length);
 
             try
             {

@@ -566,7 +566,8 @@ namespace WebIO_TM
                                 }
                                 else if (Split[0].Equals("AEP"))
                                 {
-                                    sAEP = Split[1];
+                                    // The whole value after "AEP,": the encoded password may hold ',' or '='.
+                                    sAEP = sInput.Substring(4);
                                     // Only a value that begins with "@@@@" is passed to tdecrypt.
                                     // Any other value is used unchanged as the password, so a
                                     // hand-edited plain password still loads.
@@ -1068,9 +1069,8 @@ namespace WebIO_TM
             {
                 Microsoft.Win32.RegistryKey runwebio = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
-                // Registry value names are not case-sensitive, so "KEWebIOtm" finds the
-                // "KEWebIOTM" value written by cmdStartup.
-                if (runwebio.GetValue("KEWebIOtm") == null)
+                // Read under the name cmdStartup writes: Mono's registry matches names exactly.
+                if (runwebio.GetValue("KEWebIOTM") == null)
                 {
                     checkBoxStartupCurUser.Checked = false;
                 }
