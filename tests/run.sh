@@ -6,4 +6,4 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build WebIO_TM.Tests.csproj
 export MONO_IOMAP=all
-xvfb-run -a mono bin/Debug/net48/xunit.console.exe bin/Debug/net48/WebIO_TM.Tests.dll -parallel none
+xvfb-run -a mono --debug bin/Debug/net48/xunit.console.exe bin/Debug/net48/WebIO_TM.Tests.dll -parallel none
