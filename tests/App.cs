@@ -38,6 +38,9 @@ namespace WebIO_TM.Tests
 
         public App()
         {
+            // each start is a new process's: the program's static state as its initializers make it
+            typeof(CSensors).TypeInitializer.Invoke(null, null);
+            typeof(CApp).TypeInitializer.Invoke(null, null);
             Form = new Form1();
             Form.Show();
             Pump();
