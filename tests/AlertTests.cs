@@ -78,7 +78,7 @@ namespace WebIO_TM.Tests
                 {
                     for (int i = 1; i <= 4; i++) CSensors.m_oaSensors[i].dtAlertDateTime = DateTime.MinValue;   // an hour has gone by
                     foreach (int id in new[] { 0xA1, 0xA2, 0xA3, 0xA4 }) App.Send(App.Temperature(id, c));
-                    App.WaitFor(() => CSensors.m_oaSensors[4].dCTemperature == c);
+                    App.WaitFor(() => app.Rows("listViewSensorData").Any(r => r.StartsWith("A4|") && r.Contains("|" + c + "|")));
                 };
                 readAll(30);   // high
                 Assert.Equal(new[] { 1, 0, 1, 0 }, new[] { "A1", "A2", "A3", "A4" }.Select(s => Alerts(app, s)));

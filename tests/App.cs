@@ -46,7 +46,11 @@ namespace WebIO_TM.Tests
             Pump();
         }
 
-        public T Get<T>(string name) where T : Control { return (T)Form.Controls.Find(name, true).Single(); }
+        /// <summary>The control Form1 holds in the field of that name.</summary>
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
 
         public object Call(string method, params object[] args)
         {
@@ -71,14 +75,23 @@ namespace WebIO_TM.Tests
             using (UdpClient u = new UdpClient()) u.Send(datagram, datagram.Length, "127.0.0.1", UdpPort);
         }
 
+        /// <summary>Pumps the form's messages until done() holds. The UDP thread changes the lists
+        /// meanwhile, so a read that meets a change is tried again.</summary>
         public static bool WaitFor(Func<bool> done, int ms = 5000)
         {
-            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            do
             {
                 Application.DoEvents();
-                if (done()) return true;
-            }
-            return done();
+                try
+                {
+                    if (done()) return true;
+                }
+                catch (InvalidOperationException) { }
+                catch (ArgumentOutOfRangeException) { }
+                Thread.Sleep(20);
+            } while (DateTime.Now < end);
+            return false;
         }
 
         public static void Pump() { WaitFor(() => false, 50); }
