@@ -135,7 +135,7 @@ namespace WebIO_TM
                             bPrev = false;
                             continue;
                         }
-                        PointF p = new PointF(rPlot.Left + (float)i * rPlot.Width / m_oaGraph[s].DPLength,
+                        PointF p = new PointF(rPlot.Left + (float)i * rPlot.Width / Math.Max(m_iPoints - 1, 1),
                                               rPlot.Bottom - (float)((m_oaGraph[s].Temperature[i] - dMin) / (dMax - dMin) * rPlot.Height));
                         if (bPrev) g.DrawLine(oPen, pPrev, p);
                         else g.FillEllipse(new SolidBrush(m_caLineColor[s]), p.X - 2, p.Y - 2, 4, 4);

@@ -159,12 +159,19 @@ namespace WebIO_TM.Tests
             Registry.LocalMachine.CreateSubKey(RunKey).DeleteValue("KEWebIOTM", false);
             using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey)) run.SetValue("KEWebIOTM", Application.ExecutablePath);
             App.Fresh();
-            using (App app = new App())
+            try
             {
-                Assert.True(app.Get<CheckBox>("checkBoxStartupCurUser").Checked);
-                Assert.False(app.Get<CheckBox>("checkBoxStartup").Checked);
-                app.Click("cmdStartupNot");
-                Assert.False(app.Get<CheckBox>("checkBoxStartupCurUser").Checked);
+                using (App app = new App())
+                {
+                    Assert.True(app.Get<CheckBox>("checkBoxStartupCurUser").Checked);
+                    Assert.False(app.Get<CheckBox>("checkBoxStartup").Checked);
+                    app.Click("cmdStartupNot");
+                    Assert.False(app.Get<CheckBox>("checkBoxStartupCurUser").Checked);
+                }
+            }
+            finally
+            {
+                using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey)) run.DeleteValue("KEWebIOTM", false);
             }
         }
 
