@@ -1016,7 +1016,6 @@ namespace WebIO_TM
             this.txtAccountPwd.Location = new System.Drawing.Point(110, 39);
             this.txtAccountPwd.Name = "txtAccountPwd";
             this.txtAccountPwd.Size = new System.Drawing.Size(220, 20);
-            this.txtAccountPwd.PasswordChar = '*';
             // 
             // label8
             // 
