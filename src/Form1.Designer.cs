@@ -189,10 +189,6 @@ namespace WebIO_TM
             this.tabControl1.Size = new System.Drawing.Size(738, 470);
             this.tabControl1.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControl1_Selected);
             // 
-            // tabConnections
-            // 
-            this.tabConnections.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabPage6, this.tabPage7 });
-            // 
             // tabPage10
             // 
             this.tabPage10.Controls.AddRange(new System.Windows.Forms.Control[] { this.listViewSensorData, this.label44, this.lbWebIOIP, this.label45, this.lbSensorIDupdate, this.lbConnectStatus, this.cmdClearSensorData, this.cmdGraph });
@@ -683,6 +679,7 @@ namespace WebIO_TM
             // 
             // tabConnections
             // 
+            this.tabConnections.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabPage6, this.tabPage7 });
             this.tabConnections.Location = new System.Drawing.Point(6, 140);
             this.tabConnections.Name = "tabConnections";
             this.tabConnections.Size = new System.Drawing.Size(500, 240);
