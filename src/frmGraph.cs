@@ -125,6 +125,7 @@ namespace WebIO_TM
             for (int s = 0; s < 4; s++)
             {
                 using (Pen oPen = new Pen(m_caLineColor[s], 2))
+                using (SolidBrush oBrush = new SolidBrush(m_caLineColor[s]))
                 {
                     PointF pPrev = PointF.Empty;
                     bool bPrev = false;
@@ -138,7 +139,7 @@ namespace WebIO_TM
                         PointF p = new PointF(rPlot.Left + (float)i * rPlot.Width / Math.Max(m_iPoints - 1, 1),
                                               rPlot.Bottom - (float)((m_oaGraph[s].Temperature[i] - dMin) / (dMax - dMin) * rPlot.Height));
                         if (bPrev) g.DrawLine(oPen, pPrev, p);
-                        else g.FillEllipse(new SolidBrush(m_caLineColor[s]), p.X - 2, p.Y - 2, 4, 4);
+                        else g.FillEllipse(oBrush, p.X - 2, p.Y - 2, 4, 4);
                         pPrev = p;
                         bPrev = true;
                     }
