@@ -41,6 +41,9 @@ def datagram(args):
 
 class BoardPages(http.server.BaseHTTPRequestHandler):
     version_text = ""
+    # A buffered writer, flushed once after do_GET: headers and body leave in one write, so one
+    # read holds the whole answer, as with the board.
+    wbufsize = -1
 
     def do_GET(self):
         url = urlsplit(self.path)
