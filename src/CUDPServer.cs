@@ -2,12 +2,14 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace WebIO_TM
 {
     /// <summary>
     /// Receives the WebIO board's UDP datagrams on a background thread and hands each one to
-    /// Form1's callback as ("ip:port" of the sender, the datagram's bytes).
+    /// Form1's callback as ("ip:port" of the sender, the datagram's bytes), on the form's own
+    /// thread once its window exists, since the callback changes its lists.
     /// </summary>
     internal class CUDPServer
     {
@@ -42,7 +44,11 @@ namespace WebIO_TM
                 while (true)
                 {
                     byte[] baData = m_oUdp.Receive(ref oSender);
-                    m_oCallBack(oSender.ToString(), baData);
+                    Control oForm = m_oCallBack.Target as Control;
+                    if (oForm != null && oForm.IsHandleCreated)
+                        oForm.BeginInvoke(m_oCallBack, oSender.ToString(), baData);
+                    else
+                        m_oCallBack(oSender.ToString(), baData);
                 }
             }
             catch (SocketException)
