@@ -56,6 +56,7 @@ namespace WebIO_TM
 			byte[] buffer = System.Text.Encoding.ASCII.GetBytes(data);
 			int timeout = 14;
 			PingReply reply = pingSender.Send(sIPaddr, timeout, buffer, options);
+			pingSender.Dispose();
 			if (reply.Status == IPStatus.Success)
 			{
 				Console.WriteLine("Address: {0}", reply.Address.ToString());
@@ -72,6 +73,8 @@ namespace WebIO_TM
 		public string TCPHttpCall(string sIPAddr, string sPage)
 		{
 			string sRetStr = "";
+			TcpClient tcpc = null;
+			m_sError = "";
 
 			try
 			{
@@ -79,7 +82,7 @@ namespace WebIO_TM
 				string SSresult = "GET /"+sPage + " HTTP/1.1\r\n";
 				string Hoststr = "Host: " + sIPAddr + "\r\n\r\n";
 
-				TcpClient tcpc = new TcpClient();
+				tcpc = new TcpClient();
 				tcpc.ReceiveTimeout = 200;
 
 				Console.WriteLine("Connecting.....");
@@ -94,13 +97,17 @@ namespace WebIO_TM
 				Byte[] send_byte = ASCII.GetBytes(SSresult);
 				Console.WriteLine("Transmitting.....");
 				CS.Write(send_byte, 0, send_byte.Length);
-				CS.Read(Buffer, 0, 500);
+				// the whole answer, read by read until the board closes, and only the bytes it sent
+				int iRead;
+				while ((iRead = CS.Read(Buffer, 0, 500)) > 0)
+					sRetStr += Encoding.UTF8.GetString(Buffer, 0, iRead);
 				tcpc.Close();
-				sRetStr = Encoding.UTF8.GetString(Buffer, 0, 500);     // must be nulled out to not cause problems
 			}
 			catch (Exception e)
 			{
+                m_sError = "CNetTools::TCPHttpCall: " + e.Message;
                 Console.WriteLine("TCPHTTPCall Error: " + e.StackTrace);
+                if (tcpc != null) tcpc.Close();
 			}
 			return sRetStr;
 		}
@@ -111,11 +118,11 @@ namespace WebIO_TM
 			m_sResponse = "";
 			m_sError = "";
 			
+			System.Net.WebResponse webResponse = null;
 			try
 			{
 			System.Net.WebRequest webRequest;
 			webRequest = System.Net.WebRequest.Create(sURL);
-			System.Net.WebResponse webResponse;
 			webResponse = webRequest.GetResponse();
 			System.IO.Stream stream;
 			stream = webResponse.GetResponseStream();
@@ -136,6 +143,10 @@ namespace WebIO_TM
                 Console.WriteLine(m_sError);
                 return false;
             }
+			finally
+			{
+				if (webResponse != null) webResponse.Close();
+			}
 			
 			return true;
 		}

@@ -90,16 +90,17 @@ namespace WebIO_TM
         public static structEvent m_oEvent;
 
         //----------------------------
-        public static void SaveAutomation(string sFilepathName)
+        public static bool SaveAutomation(string sFilepathName)
         {
 
             int i = 0;
             int iMaxi = MAX_AUTOMATION;
+            TextWriter tw = null;
 
             try
             {
 
-                TextWriter tw = File.CreateText(sFilepathName);
+                tw = File.CreateText(sFilepathName);
 
                 tw.WriteLine("confversion=1.01");
                 tw.WriteLine("<auto>");
@@ -124,7 +125,10 @@ namespace WebIO_TM
             }
             catch (Exception)
             {
+                if (tw != null) tw.Close();
+                return false;
             }
+            return true;
         }
 
         //-------------------------------
@@ -144,9 +148,10 @@ namespace WebIO_TM
             // Slots past the loaded entries must not keep an earlier load's commands.
             Array.Clear(m_oaAuto, 0, m_oaAuto.Length);
 
+            StreamReader file = null;
             try
             {
-                StreamReader file = File.OpenText(sFilepathName);
+                file = File.OpenText(sFilepathName);
 
                 while ((input = file.ReadLine()) != null)
                 {
@@ -154,7 +159,7 @@ namespace WebIO_TM
                     if (input.Length < 1) continue;
                     if (input.Substring(0, 1).Equals("#")) continue;    // comment line
 
-                    stemp = input.Split(delimiterChars, 20);
+                    stemp = input.Split(delimiterChars, 2);
 
                     if (stemp.Length > 0)
                     {
@@ -213,8 +218,9 @@ namespace WebIO_TM
                 } // end while
                 file.Close();
             }
-            catch (FileNotFoundException)
+            catch (Exception)
             {
+                if (file != null) file.Close();
             }
 
             return;
@@ -251,7 +257,7 @@ namespace WebIO_TM
             int i = 0;
             int j = 0;
             InitAutoEditList();
-            while (m_oaAuto[i].iID > 0 && i <= MAX_AUTOMATION)
+            while (i <= MAX_AUTOMATION)
             {
                 if (m_oaAuto[i].iID == iID && m_oaAuto[i].iTriggerAt1Low2Range3High == iTrigger123)
                 {
@@ -276,7 +282,7 @@ namespace WebIO_TM
         public static int GetLastAutoEditIndex()
         {
             int i = 0;
-            while (m_oaAutoEdit[i].iID > 0 && i <= MAX_AUTOMATION)
+            while (i <= MAX_AUTOMATION && m_oaAutoEdit[i].iID > 0)
             {
                 i++;
             }
@@ -287,16 +293,18 @@ namespace WebIO_TM
         }
 
         //-------------------------------------
-        // Must of this sits in m_oaAutoEdit table, so now seamlessly move it to LastElement+1 in m_oaAutro
-        //  Remove all from there for 'id+trig123' then append the edited in one operation
+        // Must of this sits in m_oaAutoEdit table, so now seamlessly move it to the free slots of m_oaAutro
+        //  Remove all from there for 'id+trig123' then append the edited in one operation; false when they don't all fit
         public static bool AutoEdit2Auto_Merge(int iID, int iTrigger123)
         {
             int i = 0;
-            int i2 = APPEND_AUTOMATION_START; // see constant definition ~start of second new pool 
+            int i2 = 0; // next slot to try: the edited records go into slots that hold no record
 
-            // PREP: for Scripting reset those columns first, so it does not overlap, begin new lease for m_oaAuto
+            // PREP: for Scripting reset the free columns of the pool first, so it does not overlap, begin new lease for m_oaAuto;
+            // a slot that holds another sensor's or trigger's record (it has an order) keeps it
             for (int i3 = APPEND_AUTOMATION_START; i3 < MAX_AUTOMATION; i3++)
             {
+                if (m_oaAuto[i3].iOrder != 0) continue;
                 m_oaAuto[i3].iID = 0;
                 m_oaAuto[i3].iOrder = 0;
                 m_oaAuto[i3].iTriggerAt1Low2Range3High = 0;
@@ -306,15 +314,17 @@ namespace WebIO_TM
 
             while (m_oaAutoEdit[i].iID > 0 && i < MAX_AUTOMATION)
             {
-                m_oaAuto[i + i2].iID = iID;
-                m_oaAuto[i + i2].iTriggerAt1Low2Range3High = iTrigger123;
-                m_oaAuto[i + i2].iOrder = i + 1;  // 1 based index for order
-                m_oaAuto[i + i2].sHouse = m_oaAutoEdit[i].sHouse;
-                m_oaAuto[i + i2].sUnit = m_oaAutoEdit[i].sUnit;
-                m_oaAuto[i + i2].sCmdName = m_oaAutoEdit[i].sCmdName;
-                m_oaAuto[i + i2].sCommand = m_oaAutoEdit[i].sCommand;
-                m_oaAuto[i + i2].sHUC = m_oaAutoEdit[i].sHUC;
-                m_oaAuto[i + i2].sMemo = m_oaAutoEdit[i].sMemo;
+                while (i2 < MAX_AUTOMATION && m_oaAuto[i2].iOrder != 0) i2++;
+                if (i2 >= MAX_AUTOMATION) return false;   // no free slot left for the rest
+                m_oaAuto[i2].iID = iID;
+                m_oaAuto[i2].iTriggerAt1Low2Range3High = iTrigger123;
+                m_oaAuto[i2].iOrder = i + 1;  // 1 based index for order
+                m_oaAuto[i2].sHouse = m_oaAutoEdit[i].sHouse;
+                m_oaAuto[i2].sUnit = m_oaAutoEdit[i].sUnit;
+                m_oaAuto[i2].sCmdName = m_oaAutoEdit[i].sCmdName;
+                m_oaAuto[i2].sCommand = m_oaAutoEdit[i].sCommand;
+                m_oaAuto[i2].sHUC = m_oaAutoEdit[i].sHUC;
+                m_oaAuto[i2].sMemo = m_oaAutoEdit[i].sMemo;
                 i++;
             }
             return true;

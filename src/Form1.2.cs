@@ -222,6 +222,7 @@ namespace WebIO_TM
         private void URLconnect()
         {
             string sResult = string.Empty;
+            System.Net.Sockets.TcpClient client = null;
             try
             {
                 string httpcmd = "GET /index.htm HTTP/1.1\r\n";
@@ -229,7 +230,7 @@ namespace WebIO_TM
                 // keep waiting for more headers.
                 string chost = "Host: " + txtIP.Text + "\r\n\r\n";
 
-                System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient();
+                client = new System.Net.Sockets.TcpClient();
                 Console.WriteLine("Connecting.....");
 
                 // The check always connects on port 80 and reads the address from the text box,
@@ -269,7 +270,7 @@ namespace WebIO_TM
 
                 client.Close();
 
-                string data = Encoding.UTF8.GetString(bb, 0, 500);
+                string data = Encoding.UTF8.GetString(bb, 0, k);
 
                 Log("cmdURLconnect:", "RSP=" + data, 3);
 
@@ -298,6 +299,13 @@ namespace WebIO_TM
             catch (Exception ex)
             {
               Console.WriteLine("Error..... " + ex.StackTrace);
+              if (client != null) client.Close();
+
+              // No answer from the address: as with no version tag, it is cleared and marked unverified.
+              Log("cmdURLconnect:", "Failed to find WebIO as URL: " + ex.Message, 3);
+              g_sWebIOIPaddr = "";
+              g_bWebIOIPVerified = false;
+              MessageBox.Show("Failed to find WebIO as URL");
             }
         }
 
@@ -481,7 +489,7 @@ namespace WebIO_TM
             g_sAccountEmailAddr = txtAccountEmailAddr.Text;
             g_sAccountEmailPwd = txtAccountPwd.Text;
             g_sEMailServer = txtAccountEmailServer.Text;
-            g_iEMailPort = int.Parse(txtAccountEmailServerPort.Text);
+            g_iEMailPort = StrToInt(txtAccountEmailServerPort.Text);
 
             // Only the encrypted form of the password goes to account.conf. The field keeps the
             // plain value for SendEmail.
@@ -641,9 +649,14 @@ namespace WebIO_TM
             sBody = "WebIO Temperature Monitor Test Email\n";
             sBody = sBody + "sent at: " + sDateTime + "\n";
 
-            SendEmail(sSendTo, sSubject, sBody);
-            // Shown whatever SendEmail returns.
-            MessageBox.Show("Test Email Sent");
+            if (SendEmail(sSendTo, sSubject, sBody))
+            {
+                MessageBox.Show("Test Email Sent");
+            }
+            else
+            {
+                MessageBox.Show("Test Email not sent");
+            }
 
         }
 
@@ -694,11 +707,11 @@ namespace WebIO_TM
             {
                 Log("SendEmail:", "Error: " + e.Message, 1);
                 DisplayEvent("email", "Error: " + e.Message);
+                return false;
             }
 
             Log("SendEmail", "done", 2);
-            // Returns false only when notification is switched off. A send that throws is logged
-            // and shown, and still returns true.
+            // Returns false when notification is switched off or the send throws (logged and shown).
             return true;
         }
 
@@ -986,6 +999,7 @@ namespace WebIO_TM
                 // HKLM Run usually needs administrator rights. Any exception here, including a
                 // null key, falls back to the current user's Run key.
                 runwebio.SetValue("KEWebIOTM", Application.ExecutablePath.ToString());
+                runwebio.Close();
 
             }
             catch
@@ -997,6 +1011,7 @@ namespace WebIO_TM
                 Microsoft.Win32.RegistryKey runwebio = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
                 runwebio.SetValue("KEWebIOTM", Application.ExecutablePath.ToString());
+                runwebio.Close();
 
             }
 
@@ -1016,6 +1031,7 @@ namespace WebIO_TM
                 // The false argument makes DeleteValue skip a missing value instead of throwing.
                 // Both hives are cleared because either may hold the entry.
                 runwebio.DeleteValue("KEWebIOTM", false);
+                runwebio.Close();
 
             }
             catch
@@ -1028,6 +1044,7 @@ namespace WebIO_TM
                 Microsoft.Win32.RegistryKey runwebio = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
                 runwebio.DeleteValue("KEWebIOTM", false);
+                runwebio.Close();
 
             }
             catch
@@ -1047,7 +1064,7 @@ namespace WebIO_TM
             {
                 // Each hive sets its own check box. If a hive can't be read, its box keeps its
                 // previous state.
-                Microsoft.Win32.RegistryKey runwebio = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                Microsoft.Win32.RegistryKey runwebio = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", false);
 
                 if (runwebio.GetValue("KEWebIOTM") == null)
                 {
@@ -1058,6 +1075,7 @@ namespace WebIO_TM
                     checkBoxStartup.Checked = true;
                     Log("StartupState", "LocalMachine=true", 3);
                 }
+                runwebio.Close();
 
             }
             catch
@@ -1079,6 +1097,7 @@ namespace WebIO_TM
                     checkBoxStartupCurUser.Checked = true;
                     Log("StartupState", "CurrentUser=true", 3);
                 }
+                runwebio.Close();
 
             }
             catch    
@@ -1169,7 +1188,7 @@ namespace WebIO_TM
             // Stops at the first slot whose iID is not positive. Sensors must be stored from slot
             // 1 onward with no gaps, or later ones are not shown. The same rule applies to the two
             // lists below.
-            while ((CSensors.m_oaSensors[iCount].iID > 0) && (iCount <= iMaxSensors))
+            while ((iCount <= iMaxSensors) && (CSensors.m_oaSensors[iCount].iID > 0))
             {
 
                 dataGridView1.Rows.Add(iCount.ToString(), 
@@ -1192,7 +1211,7 @@ namespace WebIO_TM
 
             dataGridView2.Rows.Clear();
 
-            while ((CSensors.m_oaSensors[iCount].iID > 0) && (iCount <= iMaxSensors))
+            while ((iCount <= iMaxSensors) && (CSensors.m_oaSensors[iCount].iID > 0))
             {
 
                 dataGridView2.Rows.Add(iCount.ToString(), 
@@ -1213,7 +1232,7 @@ namespace WebIO_TM
 
             dataGridViewNotify.Rows.Clear();
 
-            while ((CSensors.m_oaSensors[iCount].iID > 0) && (iCount <= iMaxSensors))
+            while ((iCount <= iMaxSensors) && (CSensors.m_oaSensors[iCount].iID > 0))
             {
 
                 dataGridViewNotify.Rows.Add(iCount.ToString(),

@@ -822,7 +822,12 @@ namespace WebIO_TM
 
         private void cmdSaveSensorConfList_Click(object sender, EventArgs e)
         {
-            SaveSensorsConfList2();
+            if (!SaveSensorsConfList2())
+            {
+                // Not reloaded, so the grid keeps the edits for another Save.
+                System.Windows.Forms.MessageBox.Show("Save failed");
+                return;
+            }
             System.Windows.Forms.MessageBox.Show("Sensors Saved");
 
             LoadSensorConfList();
@@ -834,7 +839,7 @@ namespace WebIO_TM
 
         }
 
-        private void SaveSensorsConfList2()
+        private bool SaveSensorsConfList2()
 		{
 			int n = 0;
 			string sMac = "";
@@ -842,7 +847,7 @@ namespace WebIO_TM
 			string sName = "";
 			int m = CSensors.MAX_SENSORS;
 			int iSensor = 1;
-			TextWriter tw;
+			TextWriter tw = null;
 
 			try{
 
@@ -867,7 +872,7 @@ namespace WebIO_TM
 
                 // get matching sensor record - relate from iD indicator
                 iSensor = 1;
-                while ( CSensors.m_oaSensors[iSensor].iID > 0 && n <= m )
+                while ( iSensor <= m && CSensors.m_oaSensors[iSensor].iID > 0 )
                 {
                     if ( id == CSensors.m_oaSensors[iSensor].iID )
                     {
@@ -897,8 +902,10 @@ namespace WebIO_TM
 				
 			}catch( Exception e ){
 			  Log("SaveSensorsConfList:","filename="+m_sSensorsConfigListFilename+" error: "+e.Message,1);
+			  if (tw != null) tw.Close();
+			  return false;
 			}
-
+			return true;
 		}
 	}
 }

@@ -15,15 +15,16 @@ namespace WebIO_TM
 			int i = 1;
 			int limit = CSensors.MAX_SENSORS;
 		
+			TextWriter writeFile = null;
 			try
 			{
-				TextWriter writeFile=File.CreateText(m_sFilepath+@"\"+m_sSensorsConfigListFilename);
+				writeFile=File.CreateText(m_sFilepath+@"\"+m_sSensorsConfigListFilename);
 				writeFile.WriteLine("confversion=1.00");
 		    	writeFile.WriteLine("<sensors>");
                 // Writing stops at the first slot whose iID is zero or less, so sensors in later
                 // slots are not saved. clearSensorStruct zeroes unused slots before a load, so the
                 // run ends there.
-                while( CSensors.m_oaSensors[i].iID > 0 && i <= limit)
+                while( i <= limit && CSensors.m_oaSensors[i].iID > 0)
 				{
 					// ID is written first in each record because LoadSensorConfList moves to the
 					// next slot only when it reads an ID line.
@@ -55,6 +56,7 @@ namespace WebIO_TM
 			catch (Exception err)
 			{
 				Log("SaveSensorsConfList:","filename="+m_sSensorsConfigListFilename+" error: "+err.Message,1);
+				if (writeFile != null) writeFile.Close();
 				return false;
 			}
 			return true;
@@ -77,18 +79,19 @@ namespace WebIO_TM
 			// Slots absent from the file are left with iID 0, which ends the save loop in
 			// SaveSensorsConfList3.
 			clearSensorStruct();
+			StreamReader sr = null;
 			try
 			{
-				StreamReader sr = File.OpenText(m_sFilepath+@"\"+m_sSensorsConfigListFilename);
+				sr = File.OpenText(m_sFilepath+@"\"+m_sSensorsConfigListFilename);
   
 				while ((line = sr.ReadLine()) != null)
 					{
 						// Empty lines and lines starting with '#' are skipped. Unknown keys such
 						// as confversion or "<sensors>" match no branch.
 						if ( line.Length < 1 || line.Substring(0,1).Equals("#") ) {continue;}
-                        // The split uses both ',' and '=', so a value is cut at its first comma or
-                        // equals sign. For example, "NAME=Lab, north" loads as "Lab".
-                        words = line.Split(delimiterChars,20); 
+                        // The split uses both ',' and '=', but only the first one ends the key, so
+                        // "NAME=Lab, north" loads as "Lab, north".
+                        words = line.Split(delimiterChars,2); 
 						if ( words.Length > 0)
 						{	
 							if (words[0].Equals("ID"))
@@ -162,7 +165,7 @@ namespace WebIO_TM
 							}
 
 							if (words[0].Equals("notifyonfailcount"))
-							{	g_iNotifyOnConnectFailThreshold = Int32.Parse(words[1]);
+							{	g_iNotifyOnConnectFailThreshold = StrToInt(words[1]);
 								
 								Log("  NoifyOnConnectFailCount=",g_iNotifyOnConnectFailThreshold.ToString() ,3);
 							}
@@ -194,8 +197,9 @@ namespace WebIO_TM
 				sr.Close();
 
 			}
-			catch  (FileNotFoundException err) 
+			catch  (Exception err) 
 			{	
+				if (sr != null) sr.Close();
 				Log("LoadSensorConf:","Error: load config faild for file: "+m_sSensorsConfigListFilename+" ERROR: "+err.Message,1);
 			}
 		
@@ -207,14 +211,15 @@ namespace WebIO_TM
 			int i = 0;
 			int limit = CSensors.MAX_AUTOMATION;
 		
+			TextWriter writeFile = null;
 			try
 			{
-				TextWriter writeFile=File.CreateText(m_sFilepath+@"\"+m_sSensorsAutoFilename);
+				writeFile=File.CreateText(m_sFilepath+@"\"+m_sSensorsAutoFilename);
 				writeFile.WriteLine("confversion=1.00");
 		    	writeFile.WriteLine("<auto>");
                 // Automation slots are 0-based, unlike sensor slots. A 999 slot is skipped but
                 // does not end the loop; only an iID of zero or less ends it.
-                while(CSensors.m_oaAuto[i].iID > 0 && i <= limit)
+                while(i <= limit && CSensors.m_oaAuto[i].iID > 0)
 				{
 					if (CSensors.m_oaAuto[i].iID != 999)  //999 is reset struct
 					{
@@ -244,6 +249,7 @@ namespace WebIO_TM
 			catch (Exception err)
 			{
 				Log("SaveSensorsConfList:","filename="+m_sSensorsAutoFilename+" error: "+err.Message,1);
+				if (writeFile != null) writeFile.Close();
 			}
 		}
 
@@ -264,14 +270,15 @@ namespace WebIO_TM
 			// Only ID, trigger and order are reset. The string fields keep their old text until a
 			// loaded entry overwrites them.
 			clearAutomationStruct();
+			StreamReader sr = null;
 			try
 			{
-				StreamReader sr = File.OpenText(m_sFilepath+@"\"+m_sSensorsAutoFilename);
+				sr = File.OpenText(m_sFilepath+@"\"+m_sSensorsAutoFilename);
   
 				while ((line = sr.ReadLine()) != null)
 				{
 						if ( line.Length < 1 || line.Substring(0,1).Equals("#") ) {continue;}
-                        words = line.Split(delimiterChars,20); 
+                        words = line.Split(delimiterChars,2); 
 						if ( words.Length > 0)
 						{	
 							if (words[0].Equals("ID"))
@@ -326,8 +333,9 @@ namespace WebIO_TM
 				sr.Close();
 
 			}
-			catch  (FileNotFoundException err) 
+			catch  (Exception err) 
 			{	
+				if (sr != null) sr.Close();
 				Log("LoadAuto:","Error: load config faild for file: "+m_sSensorsAutoFilename+" ERROR: "+err.Message,1);
 			}
 		
@@ -352,9 +360,10 @@ namespace WebIO_TM
 			int limit = CSensors.MAX_AUTOMATION;
 		
 		
+			TextWriter writeFile = null;
 			try
 			{
-				TextWriter writeFile=File.CreateText(m_sFilepath+@"\"+m_sSensorsAutoFilename);
+				writeFile=File.CreateText(m_sFilepath+@"\"+m_sSensorsAutoFilename);
 				writeFile.WriteLine("confversion=1.00");
 		    	writeFile.WriteLine("<auto>");
                 // Unlike SaveAutomation, this writes every slot from 0 to MAX_AUTOMATION whatever
@@ -387,6 +396,7 @@ namespace WebIO_TM
 			catch (Exception err)
 			{
 				Log("DumpAutomation:","filename="+m_sSensorsAutoFilename+" error: "+err.Message,1);
+				if (writeFile != null) writeFile.Close();
 			}
 		}
 

@@ -42,7 +42,7 @@ namespace WebIO_TM
                 tw.WriteLine("2;" + txtExpIn2Label.Text + ";" + comboIn2House.SelectedItem + ";" + comboIn2Unit.SelectedItem);
                 tw.WriteLine("3;" + txtExpIn3Label.Text + ";" + comboIn3House.SelectedItem + ";" + comboIn3Unit.SelectedItem);
                 tw.WriteLine("4;" + txtExpIn4Label.Text + ";" + comboIn4House.SelectedItem + ";" + comboIn4Unit.SelectedItem);
-                tw.WriteLine("</explabels>");
+                tw.WriteLine("</inputlabels>");
                 tw.Close();
                 Log("SaveExpLabelsToFile:", CApp.m_sExpLabelsConfFilename, 2);
             }
@@ -61,9 +61,10 @@ namespace WebIO_TM
             string currsection = "";
             int p = 0;
 
+            StreamReader file = null;
             try
             {
-                StreamReader file = File.OpenText(CApp.m_sExpLabelsConfFilename);
+                file = File.OpenText(CApp.m_sExpLabelsConfFilename);
 
                 while ((input = file.ReadLine()) != null)
                 {
@@ -141,8 +142,9 @@ namespace WebIO_TM
                 file.Close();
 
             }
-            catch (FileNotFoundException e)
+            catch (Exception e)
             {
+                if (file != null) file.Close();
                 Log("LoadExpLabelsConf:", "Error: load user labels failed for file: "+ CApp.m_sExpLabelsConfFilename + " ERROR: " + e.Message, 1);
                 return false;
             }
@@ -305,10 +307,10 @@ namespace WebIO_TM
             //    - antother issue is that if copyrprom TEST then they get lost
             if (checkBoxV4.Checked)
             {
-                sURL = "label.spi?l1=" + txtExpR1Label.Text + "&l2=" + txtExpR2Label.Text;
-                sURL += ("&l3=" + txtExpR3Label.Text + "&l4=" + txtExpR4Label.Text);
-                sURL += ("&l5=" + txtExpIn1Label.Text + "&l6=" + txtExpIn2Label.Text);
-                sURL += ("&l7=" + txtExpIn3Label.Text + "&l8=" + txtExpIn4Label.Text);
+                sURL = "label.spi?l1=" + Uri.EscapeDataString(txtExpR1Label.Text) + "&l2=" + Uri.EscapeDataString(txtExpR2Label.Text);
+                sURL += ("&l3=" + Uri.EscapeDataString(txtExpR3Label.Text) + "&l4=" + Uri.EscapeDataString(txtExpR4Label.Text));
+                sURL += ("&l5=" + Uri.EscapeDataString(txtExpIn1Label.Text) + "&l6=" + Uri.EscapeDataString(txtExpIn2Label.Text));
+                sURL += ("&l7=" + Uri.EscapeDataString(txtExpIn3Label.Text) + "&l8=" + Uri.EscapeDataString(txtExpIn4Label.Text));
 
                 // labelEvent, HU labels
                 sURL += "&lbevent=3&h01=" + comboIn1House.SelectedItem + "&u01=" + comboIn1Unit.SelectedItem +
@@ -319,10 +321,10 @@ namespace WebIO_TM
             }
             else   // seems API doc for v3 does not cover these.  Only for v4
             {
-                sURL = "label.spi?label01=" + txtExpR1Label.Text + "&label02=" + txtExpR2Label.Text;
-                sURL += ("&label03=" + txtExpR3Label.Text + "&label04=" + txtExpR4Label.Text);
-                sURL += ("&label05=" + txtExpIn1Label.Text + "&label06=" + txtExpIn2Label.Text);
-                sURL += ("&label07=" + txtExpIn3Label.Text + "&label08=" + txtExpIn4Label.Text);
+                sURL = "label.spi?label01=" + Uri.EscapeDataString(txtExpR1Label.Text) + "&label02=" + Uri.EscapeDataString(txtExpR2Label.Text);
+                sURL += ("&label03=" + Uri.EscapeDataString(txtExpR3Label.Text) + "&label04=" + Uri.EscapeDataString(txtExpR4Label.Text));
+                sURL += ("&label05=" + Uri.EscapeDataString(txtExpIn1Label.Text) + "&label06=" + Uri.EscapeDataString(txtExpIn2Label.Text));
+                sURL += ("&label07=" + Uri.EscapeDataString(txtExpIn3Label.Text) + "&label08=" + Uri.EscapeDataString(txtExpIn4Label.Text));
                 // labelEvent, HU labels
                 sURL += "&labelevent=3&h01=" + comboIn1House.SelectedItem + "&u01=" + comboIn1Unit.SelectedItem +
                         "&h02=" + comboIn2House.SelectedItem + "&u02=" + comboIn2Unit.SelectedItem +
@@ -341,7 +343,7 @@ namespace WebIO_TM
             else
             {
                 sResponse = nt.sError;
-                MessageBox.Show("Exp Labels Sent");
+                MessageBox.Show("Exp Labels not sent");
             }
             Log("cmdSendExpLabels:", "HTTP RSP=" + sResponse, 3);
         }

@@ -103,7 +103,7 @@ namespace WebIO_TM
             // Cleared first so that a rebuild never duplicates rows.
             listView1.Items.Clear();
 
-            for (L = 0; ((CSensors.m_oaAutoEdit[L].iID > 0) && (L <= iMaxAuto)); L++)
+            for (L = 0; ((L <= iMaxAuto) && (CSensors.m_oaAutoEdit[L].iID > 0)); L++)
             {
                 DisplayOrder = L + 1;
                 sOrder = DisplayOrder.ToString();
@@ -222,7 +222,13 @@ namespace WebIO_TM
 
             CSensors.AutoEdit2Auto_Merge(m_iID, m_iTrig123);
 
-            CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName);
+            if (!CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName))
+            {
+                // Not reloaded, so the list keeps the edits for another Save.
+                MessageBox.Show("Automation not saved");
+                cmdSaveAuto.Enabled = true;
+                return;
+            }
 
             // Each Sleep blocks the UI thread for one second, so the form stops responding for
             // about two seconds on every save.
@@ -485,6 +491,10 @@ namespace WebIO_TM
             else if (sCmd.Equals("22"))
             {
                 radioCmd22OffWOn.Checked = true;
+            }
+            else if (sCmd.Equals("1"))
+            {
+                radioCmd1AllOff.Checked = true;
             }
 
             this.Refresh();
@@ -774,6 +784,8 @@ namespace WebIO_TM
                 listView1.Items[m_iListRow].SubItems[0].Text = "D";
                 StoreListToAutoEditStruct();
                 PopulateAutoList();
+                // The rows below moved up, so the index no longer names the row the edits were for.
+                m_iListRow = -1;
             }
 
         }

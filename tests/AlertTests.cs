@@ -38,6 +38,9 @@ namespace WebIO_TM.Tests
                 Assert.Contains("MAIL FROM:<me@example.com>", mail);
                 Assert.Contains("RCPT TO:<you@example.com>", mail);
                 Assert.Contains("Subject: WebIO Temperature Monitor Test", mail);
+
+                smtp.Dispose();   // no server: the send fails
+                Assert.False((bool)app.Call("SendEmail", "you@example.com", "WebIO Temperature Monitor Test", "test"));
             }
         }
 

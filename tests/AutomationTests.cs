@@ -39,10 +39,12 @@ namespace WebIO_TM.Tests
         private static void Save(frmAutomation editor, int id, int trig123)
         {
             typeof(frmAutomation).GetMethod("StoreListToAutoEditStruct", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, null);
-            CSensors.AutoEdit2Auto_Merge(id, trig123);
-            CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName);
+            Assert.True(CSensors.AutoEdit2Auto_Merge(id, trig123));
+            Assert.True(CSensors.SaveAutomation(CApp.m_sSensorsAutoFilePathName));
             CSensors.LoadAutomation(CApp.m_sSensorsAutoFilePathName);
         }
+
+        private static int Count(string conf, string line) { return conf.Split('\n').Count(l => l == line); }
 
         [Fact]
         public void AutomationTab_ShowsSensorsCommands_AndSavesValuesAndEnables()
@@ -99,17 +101,17 @@ namespace WebIO_TM.Tests
                 App.Raise(Editor<RadioButton>(editor, "radioCmd2On"), "OnClick", System.EventArgs.Empty);
                 Editor<TextBox>(editor, "txtMemo").Text = "heater";
                 Select(editor, 0);
-                Editor<TextBox>(editor, "txtMemo").Text = "big fan";
+                Editor<TextBox>(editor, "txtMemo").Text = "big fan, north";
                 Save(editor, 0xA3, 3);
                 editor.Close();
                 App.Pump();
 
                 string conf = App.Read("sensorauto.conf");
-                Assert.Contains("HUC=B2-On\nMEMO=big fan", conf);
+                Assert.Contains("HUC=B2-On\nMEMO=big fan, north\n", conf);
                 Assert.Contains("H=C\nU=5\nC=2\nHUC=C5-On\nMEMO=heater", conf);
                 Assert.DoesNotContain("lamp", conf);
                 EnterAutoRow(app, 0);
-                Assert.Equal(new[] { "1|B2-On|big fan", "2|C5-On|heater" }, app.Rows("listViewAutoHigh"));
+                Assert.Equal(new[] { "1|B2-On|big fan, north", "2|C5-On|heater" }, app.Rows("listViewAutoHigh"));
             }
         }
 
@@ -135,6 +137,52 @@ namespace WebIO_TM.Tests
             }
             string[] ids = App.Read("sensorauto.conf").Split('\n').Where(l => l.StartsWith("ID=")).ToArray();
             Assert.Equal(new[] { "ID=31", "ID=31" }, ids);
+        }
+
+        [Fact]
+        public void Editor_RadiosAndMemo_FollowTheSelectedRow_AfterADelete()
+        {
+            App.Fresh();
+            App.Write("sensorslist.conf", App.Sensor(0xA3, "Attic"));
+            App.Write("sensorauto.conf", Command(0xA3, 3, 1, "B", "2", "1", "All Off", "a").Concat(Command(0xA3, 3, 2, "B", "3", "2", "On", "b"))
+                .Concat(Command(0xA3, 3, 3, "B", "4", "2", "On", "c")).ToArray());
+            using (App app = new App())
+            {
+                EnterAutoRow(app, 0);
+                frmAutomation editor = OpenEditor(app, "cmdEditHighList");
+                Select(editor, 1);
+                Select(editor, 0);
+                Assert.True(Editor<RadioButton>(editor, "radioCmd1AllOff").Checked);
+
+                App.Raise(Editor<Button>(editor, "cmdDelete"), "OnClick", System.EventArgs.Empty);
+                Editor<TextBox>(editor, "txtMemo").Text = "typed with no row selected";
+                Assert.Equal(new[] { "b", "c" }, Editor<ListView>(editor, "listView1").Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text));
+            }
+        }
+
+        [Fact]
+        public void Editor_WithAFullTable_KeepsEveryOtherSensorsCommands()
+        {
+            App.Fresh();
+            App.Write("sensorslist.conf", App.Sensor(0xA3, "Attic").Concat(App.Sensor(0x1F, "Garage")).ToArray());
+            App.Write("sensorauto.conf", Enumerable.Range(1, 22).SelectMany(i => Command(0xA3, 3, i, "B", "2", "2", "On", "a" + i))
+                .Concat(Enumerable.Range(1, 39).SelectMany(i => Command(0x1F, 3, i, "C", "1", "2", "On", "g" + i))).ToArray());
+            using (App app = new App())
+            {
+                EnterAutoRow(app, 0);
+                frmAutomation editor = OpenEditor(app, "cmdEditHighList");
+                Assert.Equal(22, Editor<ListView>(editor, "listView1").Items.Count);
+                Save(editor, 0xA3, 3);
+                editor.Close();
+                App.Pump();
+
+                string conf = App.Read("sensorauto.conf");
+                Assert.Equal(22, Count(conf, "ID=163"));
+                Assert.Equal(39, Count(conf, "ID=31"));
+                Assert.Contains("MEMO=a22\n", conf);
+                Assert.Contains("MEMO=g39\n", conf);
+                Assert.False(CSensors.SaveAutomation(App.Dir));   // a folder where the file should be
+            }
         }
     }
 }

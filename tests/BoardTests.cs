@@ -22,6 +22,7 @@ namespace WebIO_TM.Tests
                 Assert.Equal("GET /index.htm HTTP/1.1", board.Wait(1).Single());
                 Assert.Equal("V4.01.05-20131", app.Get<TextBox>("txtWebIOversion").Text);
                 Assert.Contains("wip=127.0.0.1\nwipverified=True\n", App.Read("app.conf"));
+                Assert.EndsWith("\r\n\r\n<html><title>WebIO</title><version>V4.01.05-20131</version></html>", new CNetTools().TCPHttpCall("127.0.0.1", "index.htm"), System.StringComparison.Ordinal);
             }
         }
 

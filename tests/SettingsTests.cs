@@ -53,6 +53,23 @@ namespace WebIO_TM.Tests
         }
 
         [Fact]
+        public void SensorList_WithEverySlotFilled_IsShownAndSavedWhole()
+        {
+            App.Fresh();
+            App.Write("sensorslist.conf", Enumerable.Range(1, 30).SelectMany(i => App.Sensor(i, "S" + i, "NLOW=40")).ToArray());
+            using (App app = new App())
+            {
+                Assert.Equal(30, Grid(app, "dataGridView1", 3).Length);
+                Assert.True((bool)app.Call("SaveSensorsConfList2"));
+                string conf = App.Read("sensorslist.conf");
+                Assert.Equal(30, conf.Split('\n').Count(l => l.StartsWith("NLOW=40")));
+                Assert.EndsWith("</sensors>\n", conf);
+                Assert.True((bool)app.Call("SaveSensorsConfList3"));
+                Assert.Equal(30, App.Read("sensorslist.conf").Split('\n').Count(l => l.StartsWith("NLOW=40")));
+            }
+        }
+
+        [Fact]
         public void NotifySettings_SetInGridAndCheckBoxes_AreSavedAndLoadedBack()
         {
             App.Fresh();
