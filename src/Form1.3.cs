@@ -822,7 +822,7 @@ namespace WebIO_TM
 
         private void cmdSaveSensorConfList_Click(object sender, EventArgs e)
         {
-            if (!SaveSensorsConfList2())
+            if (!SaveSensorsConfListFromGrid())
             {
                 // Not reloaded, so the grid keeps the edits for another Save.
                 System.Windows.Forms.MessageBox.Show("Save failed");
@@ -839,7 +839,7 @@ namespace WebIO_TM
 
         }
 
-        private bool SaveSensorsConfList2()
+        private bool SaveSensorsConfListFromGrid()
 		{
 			int n = 0;
 			string sMac = "";

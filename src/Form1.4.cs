@@ -10,7 +10,7 @@ namespace WebIO_TM
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 		// save Sensors Configuration List 
-		private bool SaveSensorsConfList3()
+		private bool SaveSensorsConfListFromStruct()
 		{
 			int i = 1;
 			int limit = CSensors.MAX_SENSORS;
@@ -77,7 +77,7 @@ namespace WebIO_TM
 
 			Log("LoadSensorConf:","start",2);
 			// Slots absent from the file are left with iID 0, which ends the save loop in
-			// SaveSensorsConfList3.
+			// SaveSensorsConfListFromStruct.
 			clearSensorStruct();
 			StreamReader sr = null;
 			try
@@ -347,7 +347,7 @@ namespace WebIO_TM
 			// before the call and set back afterward. It is set back to the fixed names shown
 			// here, not to the previous values.
 			m_sSensorsConfigListFilename = "dumps.txt";
-			SaveSensorsConfList3();
+			SaveSensorsConfListFromStruct();
 			m_sSensorsConfigListFilename = "sensorslist.conf";
 			m_sSensorsAutoFilename = "dumpa.txt";
 			DumpAutomation();
@@ -459,7 +459,7 @@ namespace WebIO_TM
         private void SaveReloadSensorStruct()
         {
 			bool b = false;
-			b = SaveSensorsConfList3();
+			b = SaveSensorsConfListFromStruct();
 			System.Threading.Thread.Sleep(500);
 			if (b)
 			{

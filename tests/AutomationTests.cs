@@ -66,7 +66,7 @@ namespace WebIO_TM.Tests
                 app.Click("checkBoxAEnableLow");
                 app.Get<DataGridView>("dataGridView2").Rows[0].Cells[3].Value = "45";
                 app.Call("UpdateSensorConfListFromAutoGrid");   // cmdAutoSave's steps, without the message box
-                app.Call("SaveSensorsConfList3");
+                app.Call("SaveSensorsConfListFromStruct");
             }
             using (App app = new App())
             {

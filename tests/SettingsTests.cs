@@ -43,7 +43,7 @@ namespace WebIO_TM.Tests
                 grid.Rows.Add("3", "5C", "Porch");
                 Assert.Equal(new[] { "1|1F|Shed", "2|A3|Attic", "3|5C|Porch" }, Grid(app, "dataGridView1", 3));
 
-                app.Call("SaveSensorsConfList2");   // cmdSaveSensorConfList's save, without its message box
+                app.Call("SaveSensorsConfListFromGrid");   // cmdSaveSensorConfList's save, without its message box
             }
             using (App app = new App())
             {
@@ -60,11 +60,11 @@ namespace WebIO_TM.Tests
             using (App app = new App())
             {
                 Assert.Equal(30, Grid(app, "dataGridView1", 3).Length);
-                Assert.True((bool)app.Call("SaveSensorsConfList2"));
+                Assert.True((bool)app.Call("SaveSensorsConfListFromGrid"));
                 string conf = App.Read("sensorslist.conf");
                 Assert.Equal(30, conf.Split('\n').Count(l => l.StartsWith("NLOW=40")));
                 Assert.EndsWith("</sensors>\n", conf);
-                Assert.True((bool)app.Call("SaveSensorsConfList3"));
+                Assert.True((bool)app.Call("SaveSensorsConfListFromStruct"));
                 Assert.Equal(30, App.Read("sensorslist.conf").Split('\n').Count(l => l.StartsWith("NLOW=40")));
             }
         }
@@ -90,7 +90,7 @@ namespace WebIO_TM.Tests
                 SetField(app, "g_sSendToEmailAddr", app.Get<TextBox>("txtEmailSendTo").Text.Trim());
                 app.Call("SaveAppConfig");
                 app.Call("UpdateSensorConfListFromNotifyGrid");
-                app.Call("SaveSensorsConfList3");
+                app.Call("SaveSensorsConfListFromStruct");
             }
             using (App app = new App())
             {
