@@ -79,7 +79,7 @@ namespace WebIO_TM
 			try
 			{
 				byte[] Buffer = new byte[500];
-				string SSresult = "GET /"+sPage + " HTTP/1.1\r\n";
+				string sRequest = "GET /"+sPage + " HTTP/1.1\r\n";
 				string Hoststr = "Host: " + sIPAddr + "\r\n\r\n";
 
 				tcpc = new TcpClient();
@@ -89,17 +89,17 @@ namespace WebIO_TM
 				tcpc.Connect(sIPAddr, 80);
 				Console.WriteLine("Connected");
 
-				Stream CS = tcpc.GetStream();
+				Stream oStream = tcpc.GetStream();
 				ASCIIEncoding ASCII = new ASCIIEncoding();
-				SSresult= SSresult+ Hoststr;
-				Console.WriteLine( SSresult);         
+				sRequest= sRequest+ Hoststr;
+				Console.WriteLine( sRequest);         
 
-				Byte[] send_byte = ASCII.GetBytes(SSresult);
+				Byte[] send_byte = ASCII.GetBytes(sRequest);
 				Console.WriteLine("Transmitting.....");
-				CS.Write(send_byte, 0, send_byte.Length);
+				oStream.Write(send_byte, 0, send_byte.Length);
 				// the whole answer, read by read until the board closes, and only the bytes it sent
 				int iRead;
-				while ((iRead = CS.Read(Buffer, 0, 500)) > 0)
+				while ((iRead = oStream.Read(Buffer, 0, 500)) > 0)
 					sRetStr += Encoding.UTF8.GetString(Buffer, 0, iRead);
 				tcpc.Close();
 			}

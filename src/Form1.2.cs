@@ -39,7 +39,7 @@ namespace WebIO_TM
         public string g_sPasscode = "";
 
         public int g_iTraceLog = 2;
-        private CLogger s_oLog = new CLogger();
+        private CLogger m_oLog = new CLogger();
 
         /// <summary>
         /// Default number of consecutive failed polls before an alert mail is sent.
@@ -106,7 +106,7 @@ namespace WebIO_TM
             }
 
             //open temperature log file
-            s_oLog.SetLogFilename(m_sFilepath + "\\WebIOtm.log");
+            m_oLog.SetLogFilename(m_sFilepath + "\\WebIOtm.log");
             // Level 2, so it is written at the default trace level.
             Log("", "================ " + m_sAppName + " Start ================", 2);
             DateTime theTime = new DateTime();
@@ -180,7 +180,7 @@ namespace WebIO_TM
             // before the tracelog line is read use the default.
             if (iTrace <= g_iTraceLog)
             {
-                s_oLog.Log(sFrom + sTmp + sMsg);
+                m_oLog.Log(sFrom + sTmp + sMsg);
             }
 
 

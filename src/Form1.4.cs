@@ -621,8 +621,8 @@ namespace WebIO_TM
 			sName = CSensors.m_oaSensors[editRow].sName;
 			iListID = 3;
 
-			frmAutomation f1 = new frmAutomation(new CallBackFrmAutoReturn(cbFrmAutoRx), iSensorID, iListID, sName);
-			f1.Show();
+			frmAutomation oFrmAutomation = new frmAutomation(new CallBackFrmAutoReturn(cbFrmAutoRx), iSensorID, iListID, sName);
+			oFrmAutomation.Show();
 
         }
 
@@ -638,8 +638,8 @@ namespace WebIO_TM
 			sName = CSensors.m_oaSensors[editRow].sName;
 			iListID = 2;
 
-			frmAutomation f1 = new frmAutomation(new CallBackFrmAutoReturn(cbFrmAutoRx), iSensorID, iListID, sName);
-			f1.Show();
+			frmAutomation oFrmAutomation = new frmAutomation(new CallBackFrmAutoReturn(cbFrmAutoRx), iSensorID, iListID, sName);
+			oFrmAutomation.Show();
         }
 
         private void cmdEditLowList_Click(object sender, System.EventArgs e)
@@ -654,8 +654,8 @@ namespace WebIO_TM
 			sName = CSensors.m_oaSensors[editRow].sName;
 			iListID = 1;
 
-			frmAutomation f1 = new frmAutomation(new CallBackFrmAutoReturn(cbFrmAutoRx), iSensorID, iListID, sName);
-			f1.Show();
+			frmAutomation oFrmAutomation = new frmAutomation(new CallBackFrmAutoReturn(cbFrmAutoRx), iSensorID, iListID, sName);
+			oFrmAutomation.Show();
         }
 
 
@@ -924,8 +924,8 @@ namespace WebIO_TM
 				}
 
 
-				frmGraph f2 = new frmGraph();
-				f2.Show();
+				frmGraph oFrmGraph = new frmGraph();
+				oFrmGraph.Show();
 			}
         }
 
