@@ -45,7 +45,6 @@ namespace WebIO_TM
 		private void ErrorLog(string s)
 		{
 			DateTime currentDateTime;
-			currentDateTime = new DateTime();
 			currentDateTime = DateTime.Now;
 			string sDateHour = currentDateTime.ToShortDateString() + " " + currentDateTime.ToLongTimeString();
 			try

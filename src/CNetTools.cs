@@ -99,7 +99,7 @@ namespace WebIO_TM
 				oStream.Write(send_byte, 0, send_byte.Length);
 				// the whole answer, read by read until the board closes, and only the bytes it sent
 				int iRead;
-				while ((iRead = oStream.Read(Buffer, 0, 500)) > 0)
+				while ((iRead = oStream.Read(Buffer, 0, Buffer.Length)) > 0)
 					sRetStr += Encoding.UTF8.GetString(Buffer, 0, iRead);
 				tcpc.Close();
 			}

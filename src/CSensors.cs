@@ -232,7 +232,7 @@ namespace WebIO_TM
         {
             for (int i = 0; i < MAX_AUTOMATION; i++)
             {
-                m_oaAutoEdit[i].iID = 0; ;
+                m_oaAutoEdit[i].iID = 0;
                 m_oaAutoEdit[i].sIDh = "";
                 m_oaAutoEdit[i].iTriggerAt1Low2Range3High = 0;	// *** NEW more generic 1(low),2(range),3(Hi)
                 m_oaAutoEdit[i].iOrder = 0;	// Table 5, from LST file, and/or order of execute

@@ -109,8 +109,7 @@ namespace WebIO_TM
             m_oLog.SetLogFilename(m_sFilepath + "\\WebIOtm.log");
             // Level 2, so it is written at the default trace level.
             Log("", "================ " + m_sAppName + " Start ================", 2);
-            DateTime theTime = new DateTime();
-            theTime = DateTime.Now;
+            DateTime theTime = DateTime.Now;
             String sDateTime = theTime.ToShortDateString() + " " + theTime.ToLongTimeString();
             Log("", "Date: \t" + sDateTime, 2);
             Log("", "App Version: \t" + m_sAppVersion, 2);
@@ -194,8 +193,7 @@ namespace WebIO_TM
         private void DisplayEvent(string sType, String sMsg)
         {
             String sDateTime;
-            DateTime theTime = new DateTime();
-            theTime = DateTime.Now;
+            DateTime theTime = DateTime.Now;
             sDateTime = theTime.ToShortDateString() + " " + theTime.ToLongTimeString();
 
 
@@ -261,7 +259,7 @@ namespace WebIO_TM
 
                 // One Read of at most 500 bytes. The version tag is found only if it arrives in
                 // that first chunk.
-                k = stm.Read(bb, 0, 500);
+                k = stm.Read(bb, 0, bb.Length);
 
                for (int i = 0; i < k; i++)
                 {
@@ -637,7 +635,7 @@ namespace WebIO_TM
             string sBody = "";
 
             String sDateTime;
-            DateTime theTime = new DateTime();
+            DateTime theTime;
 
             Log("cmdTestEmail", "start", 2);
 

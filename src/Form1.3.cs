@@ -332,8 +332,7 @@ namespace WebIO_TM
             bool bFoundRecord = false;
             int iRecord = 0;
 
-            DateTime oDT = new DateTime();
-            oDT = DateTime.Now;
+            DateTime oDT = DateTime.Now;
             string sDT = oDT.ToShortDateString() + " " + oDT.ToLongTimeString();
 
             string sRecord = "";
@@ -491,8 +490,8 @@ namespace WebIO_TM
 
             string sID = "";
             double dF = 0;
-            DateTime oResultDT = new DateTime();
-            DateTime oAlertDT = new DateTime();
+            DateTime oResultDT;
+            DateTime oAlertDT;
 
             string sDT = "";
 
@@ -638,8 +637,7 @@ namespace WebIO_TM
             string sEmailBody = "";
             string sDT = "";
 
-            DateTime oResultDT = new DateTime();
-            oResultDT = DateTime.Now;
+            DateTime oResultDT = DateTime.Now;
             sDT = oResultDT.ToShortDateString() + " " + oResultDT.ToLongTimeString();
 
 
