@@ -19,6 +19,10 @@ using System.Diagnostics;
 
 namespace WebIO_TM
 {
+    /// <summary>
+    /// Form1's start and settings: app.conf, account.conf, sensors.conf, mail, Find Version, the
+    /// sensor log, the tray, start with Windows, the grids' fill and the UDP server's start.
+    /// </summary>
     public partial class Form1 : Form
     {
 

@@ -11,7 +11,8 @@ using System.Threading;
 namespace WebIO_TM
 {
 	/// <summary>
-	/// Summary description for Form1.
+	/// Form1's UDP side: the board's datagrams, readings, alerts and automation runs; also Test X10
+	/// and the Sensors grid's save.
 	/// </summary>
 	public partial class Form1 : System.Windows.Forms.Form
 	{
@@ -318,7 +319,7 @@ namespace WebIO_TM
                 lbSensorIDupdate.Text = sSensorID;
                 ProcessTemperatureSensor(iSensorID, sSensorID, iChannel, dCelcius, dFahrenheit, iH, sMac);
 
-                GraphUpdate(iSensorID, dFahrenheit); //TC graph 
+                GraphUpdate(iSensorID, dFahrenheit);
             }
 
 

@@ -7,6 +7,10 @@ using System.Net.Sockets;
 
 namespace WebIO_TM
 {
+	/// <summary>
+	/// Form1's sensor list and automation files, the Sensors, Notify and Automation tabs' handlers
+	/// and the graph.
+	/// </summary>
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 		// save Sensors Configuration List 

@@ -10,7 +10,7 @@ using WebIO_TM;
 namespace WebIO_TM
 {
     /// <summary>
-    /// Description of MainForm.
+    /// Form1's callback delegates and the expansion labels: their file, combo boxes and label.spi.
     /// </summary>
     public partial class Form1 : System.Windows.Forms.Form
     {
@@ -288,8 +288,7 @@ namespace WebIO_TM
         }
 
         //------------------------------------
-        // NR2
-        private void cmdSendEXPLabels()   // used PB2
+        private void cmdSendEXPLabels()
         {
             string sURL = "";
             string sResponse = "";
