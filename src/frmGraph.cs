@@ -55,7 +55,7 @@ namespace WebIO_TM
             int iLast = m_oaGraph[0].DPLength;
 
             m_iTick++;
-            for (int s = 0; s < 4; s++)
+            for (int s = 0; s < m_oaGraph.Length; s++)
             {
                 CGraphData oGraph = m_oaGraph[s];
                 int i = m_iPoints;
@@ -90,7 +90,7 @@ namespace WebIO_TM
 
             // legend: one entry per enabled slot
             int x = rPlot.Left;
-            for (int s = 0; s < 4; s++)
+            for (int s = 0; s < m_oaGraph.Length; s++)
             {
                 if (!m_oaGraph[s].SensorEnabled) continue;
                 using (Pen oPen = new Pen(m_caLineColor[s], 2))
@@ -101,7 +101,7 @@ namespace WebIO_TM
                 x += 40 + (int)g.MeasureString(m_oaGraph[s].SensorName + "", Font).Width;
             }
 
-            for (int s = 0; s < 4; s++)
+            for (int s = 0; s < m_oaGraph.Length; s++)
             {
                 for (int i = 0; i < m_iPoints; i++)
                 {
@@ -122,7 +122,7 @@ namespace WebIO_TM
             g.DrawString(m_oaGraph[0].DateTimeStr[0], Font, Brushes.Black, rPlot.Left, rPlot.Bottom + 4);
             g.DrawString(m_oaGraph[0].DateTimeStr[m_iPoints - 1], Font, Brushes.Black, rPlot.Right - 60, rPlot.Bottom + 4);
 
-            for (int s = 0; s < 4; s++)
+            for (int s = 0; s < m_oaGraph.Length; s++)
             {
                 using (Pen oPen = new Pen(m_caLineColor[s], 2))
                 using (SolidBrush oBrush = new SolidBrush(m_caLineColor[s]))
