@@ -147,6 +147,7 @@ namespace WebIO_TM.Tests
                     }
                 }
                 catch (SocketException) { }
+                catch (ObjectDisposedException) { }
             }) { IsBackground = true }.Start();
         }
 
